@@ -10,11 +10,10 @@ public class EULA : MonoBehaviour {
 	
 	void Start () 
 	{
-	PlayerPrefs.DeleteAll();
 	ONCE = false;
 	EulaPanel.SetActive(true);
 	MainMenu.SetActive(false);
-	HomeScript.GetComponent<MainMenu>().enabled = false;
+	HomeScript.GetComponent<Main>().enabled = false;
 	EulaScript.GetComponent<EULA>().enabled = true;
 	}
 	
@@ -23,7 +22,7 @@ public class EULA : MonoBehaviour {
 	{
 		if(PlayerPrefs.GetInt("Agreement") == 1)
 		{
-		HomeScript.GetComponent<MainMenu>().enabled = true;
+		HomeScript.GetComponent<Main>().enabled = true;
 		EulaScript.GetComponent<EULA>().enabled = false;
 		MainMenu.SetActive(true);
 		EulaPanel.SetActive(false);
@@ -32,7 +31,7 @@ public class EULA : MonoBehaviour {
 
 	public void Agree()
 	{
-		HomeScript.GetComponent<MainMenu>().enabled = true;
+		HomeScript.GetComponent<Main>().enabled = true;
 		EulaScript.GetComponent<EULA>().enabled = false;
 		MainMenu.SetActive(true);
 		EulaPanel.SetActive(false);

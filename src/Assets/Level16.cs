@@ -27,11 +27,11 @@ public class Level16 : MonoBehaviour
 	float TextTimer;
 
 
-	public static int scoreEarned;
-	public static bool HeadScore;
-	public static bool BodyScore;
-	public static bool BodyTextAnim;
-	public static bool HeadTextAnim;
+	public static int scoreEarned { get { return General.scoreEarned; } set { General.scoreEarned = value; } }
+	public static bool HeadScore { get { return General.HeadScore; } set { General.HeadScore = value; } }
+	public static bool BodyScore { get { return General.BodyScore; } set { General.BodyScore = value; } }
+	public static bool BodyTextAnim { get { return General.BodyTextAnim; } set { General.BodyTextAnim = value; } }
+	public static bool HeadTextAnim { get { return General.HeadTextAnim; } set { General.HeadTextAnim = value; } }
 
 	public bool GameComplete;
 	public bool GameOver;

@@ -21,7 +21,7 @@ public class GreenLevels : MonoBehaviour
 	public GameObject Lock18;
 	public GameObject Lock19;
 	public GameObject Lock20;
-	public static int LevelToLoad;
+	public static int LevelToLoad { get { return Levels.LevelToLoad; } set { Levels.LevelToLoad = value; } }
 	public GameObject QuitPanel;
 	// Use this for initialization
 	void Start ()

@@ -165,7 +165,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock14.SetActive(true);
-			Lock33.SetActive(false);
+			Lock33.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level14") ==1)
@@ -176,7 +176,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock15.SetActive(true);
-			Lock34.SetActive(false);
+			Lock34.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level15") ==1)
@@ -187,7 +187,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock16.SetActive(true);
-			Lock35.SetActive(false);
+			Lock35.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level16") ==1)
@@ -198,7 +198,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock17.SetActive(true);
-			Lock36.SetActive(false);
+			Lock36.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level17") ==1)
@@ -209,7 +209,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock18.SetActive(true);
-			Lock37.SetActive(false);
+			Lock37.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level18") ==1)
@@ -220,7 +220,7 @@ public class Levels : MonoBehaviour {
 		else
 		{
 			Lock19.SetActive(true);
-			Lock38.SetActive(false);
+			Lock38.SetActive(true);
 		}
 		
 		if(PlayerPrefs.GetInt ("Level19") ==1)

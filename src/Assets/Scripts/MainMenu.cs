@@ -5,7 +5,8 @@ using UnityEngine.UI;
 public class MainMenu : MonoBehaviour {
     public GameObject Fishes, Animals, Sea, Env, WaterFall, Sun;
     public GameObject MainPanel,QuitPanel,LevelPanel,GunSelectionPanel,TerrainSeletionPanel,BuyCashPanel,AnimalSelectionPanel,UnlockButton;
-	public static bool Green,White;
+	public static bool Green { get { return Main.Green; } set { Main.Green = value; } }
+	public static bool White;
 	public GameObject SnowLock;
 	public int Reward;
 	public Text RewardText;
@@ -21,7 +22,7 @@ public class MainMenu : MonoBehaviour {
 	public Text TotalCashText,Animalunlock,AnimalCost,AnimalErrorText,AnimalText;
 	public Image NextAnimalButton,PreviousAnimalButton,SelectAnimalButton;
 	public int AnimalCounter;
-	public static int SelectedAnimal;
+	public static int SelectedAnimal { get { return Main.SelectedAnimal; } set { Main.SelectedAnimal = value; } }
 	public GameObject MainCamera,LionCamera,RhinoCamera,DinoCamera,ElephantCamera,HippoCamera,GazelleCamera,StoreCam;
 	public bool Gun_1, Gun_2, Gun_3,Gun_4;
 	public Button Gun_1Button,Gun_2Button,Gun_3Button,Gun_4Button;

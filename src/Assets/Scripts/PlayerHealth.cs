@@ -9,8 +9,10 @@ public class PlayerHealth : MonoBehaviour {
         Health = 100;
 	}
 	void Update () {
+        Attacked = LionAttack.Attack || HippoScript11.Attack || NavMeshElephant.Attack;
         if (Attacked) {
             Health -= 10;
+            Shaker.GetComponent<CameraShake>().Shake();
         }
 	}
 }
