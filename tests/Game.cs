@@ -13,14 +13,27 @@ public class Game
 		Play (commands);
 	}
 
-	// a run that starts again at the menu with that saved value (cash, unlocked levels...)
-	public static Game Saved (string key, int value, params string[] commands)
+	// the game started again at the menu with that value saved (cash, an owned animal, a won level...)
+	public Game Save (string key, int value)
 	{
-		Game game = new Game ();
 		PlayerPrefs.SetInt (key, value);
 		Engine.Load (0);
 		Engine.Frame ();
-		return game.Play (commands);
+		return this;
+	}
+
+	static readonly string[] Owned = { "", "RHINO", "DINO", "HATHI", "HIPPO", "GAZELLE" };
+
+	// from the menu into a green level with that animal (0 lion .. 5 gazelle), controls handed over
+	public static Game InLevel (string level, int animal = 0)
+	{
+		Game game = new Game ();
+		if (animal > 0)
+			game.Save (Owned[animal], 1);
+		game.Play ("click Agree", "click PlayButton");
+		for (int i = 0; i < animal; i++)
+			game.Play ("click NextAnimal");
+		return game.Play ("click SelectAnimal", "click GreenEnvironmentButton", "click Level" + level, "click ContinueButton");
 	}
 
 	// each command must reach its button or target
@@ -50,6 +63,16 @@ public class Game
 	public static int Cash
 	{
 		get { return PlayerPrefs.GetInt ("CASH"); }
+	}
+
+	public static T Script<T> (string name) where T : Component
+	{
+		return Get (name).GetComponent<T> ();
+	}
+
+	public static string Playing (string name)
+	{
+		return Script<Animation> (name).playing;
 	}
 
 	public static string Scene
