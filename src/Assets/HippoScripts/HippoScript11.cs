@@ -67,6 +67,7 @@ public class HippoScript11 : MonoBehaviour
 		if(Attack)
 		{
 			General.GameOver = true;
+			PlayerHealth.Attacked = true;
 		}
 	}
 }

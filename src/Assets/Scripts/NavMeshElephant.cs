@@ -35,6 +35,7 @@ public class NavMeshElephant : MonoBehaviour {
         }
         if (Attack) {
             General.GameOver = true;
+            PlayerHealth.Attacked = true;
         }
 	}
 }

@@ -7,9 +7,9 @@ public class PlayerHealth : MonoBehaviour {
     
 	void Start () {
         Health = 100;
+        Attacked = false;
 	}
 	void Update () {
-        Attacked = LionAttack.Attack || HippoScript11.Attack || NavMeshElephant.Attack;
         if (Attacked) {
             Health -= 10;
             Shaker.GetComponent<CameraShake>().Shake();

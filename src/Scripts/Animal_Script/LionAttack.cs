@@ -52,6 +52,7 @@ public class LionAttack : MonoBehaviour {
 		if (Attack == true) 
 		{
 			General.GameOver = true;
+			PlayerHealth.Attacked = true;
 		}
 
 	}
