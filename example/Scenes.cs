@@ -99,15 +99,27 @@ public static class Scenes
 		Children (Obj ("ObjectivePanel", null), "ObjectiveText");
 		Children (Obj ("CompletePanel", null), "RewardCompletePanel");
 		Children (Obj ("BulletsPanel", null), "errorTextBullets");
-		Obj ("HeadShotText", null).AddComponent<Text> ().text = "Head Shot!";
-		Obj ("BodyShotText", null).AddComponent<Text> ().text = "Body Shot!";
+		GameObject headShot = Obj ("HeadShotText", null);
+		headShot.AddComponent<Text> ().text = "Head Shot!";
+		headShot.SetActive (false);
+		GameObject bodyShot = Obj ("BodyShotText", null);
+		bodyShot.AddComponent<Text> ().text = "Body Shot!";
+		bodyShot.SetActive (false);
 
 		GameObject manager = Obj ("GameManager", null);
 		List<MonoBehaviour> scripts = new List<MonoBehaviour> ();
 		if (name == "16")
-			scripts.Add (manager.AddComponent<Level16> ());
+		{
+			Level16 bonus = manager.AddComponent<Level16> ();
+			bonus.Timer = 60;
+			scripts.Add (bonus);
+		}
 		else
-			scripts.Add (manager.AddComponent<General> ());
+		{
+			General general = manager.AddComponent<General> ();
+			general.Timer = 120;
+			scripts.Add (general);
+		}
 		scripts.Add (manager.AddComponent<LevelsScript> ());
 		MonoBehaviour set;
 		if (name == "03")
@@ -132,14 +144,17 @@ public static class Scenes
 			field.SetValue (set, Animal (field.Name, kind, name, new Vector3 ((k % 5 - 2) * 10, 0, 30 + far + k / 5 * 15)));
 		}
 		if (name == "04")
-			scripts.Add (manager.AddComponent<Level4Script> ());
+		{
+			Level4Script four = manager.AddComponent<Level4Script> ();
+			four.counter = 2;
+			scripts.Add (four);
+		}
 		if (name == "05")
 			scripts.Add (Spawner (manager.AddComponent<Instantiation> ()));
 		if (name == "07")
 			Wildlife ();
 		foreach (MonoBehaviour script in scripts)
 			Fill (script);
-		Settings ();
 	}
 
 	static string Kind (string field)
@@ -165,9 +180,11 @@ public static class Scenes
 		head.AddComponent<SphereCollider> ().radius = 0.5f;
 		bool stalker = level == "07" && name == "LionOne";
 		if (kind == "Lion" || kind == "Hippo" || kind == "Elephant")
+		{
 			animal.AddComponent<NavMeshAgent> ().speed = 6;
-		if ((kind == "Lion" || kind == "Hippo" || kind == "Elephant") && !stalker)
-			animal.AddComponent<NavMeshScript> ();
+			if (!stalker)
+				animal.AddComponent<NavMeshScript> ();
+		}
 		if (kind == "Lion" && !stalker)
 			animal.AddComponent<LionAttack> ().Attacker = animal;
 		if (kind == "Elephant")
@@ -189,7 +206,11 @@ public static class Scenes
 			else if (level == "11")
 				animal.AddComponent<WalkAnimScript> ().Gazelle = animal;
 			else if (level == "12")
-				animal.AddComponent<RunAnimScript> ().Gazelle = animal;
+			{
+				RunAnimScript run = animal.AddComponent<RunAnimScript> ();
+				run.Gazelle = animal;
+				run.Timer1 = 5;
+			}
 			else if (level == "13")
 				animal.AddComponent<Level13> ().Deer = animal;
 			else if (level == "07")
@@ -197,9 +218,6 @@ public static class Scenes
 			else
 				animal.AddComponent<DistanceScript> ().Deer = animal;
 		}
-		RunAnimScript run = animal.GetComponent<RunAnimScript> ();
-		if (run != null)
-			run.Timer1 = 5;
 		return animal;
 	}
 
@@ -219,22 +237,6 @@ public static class Scenes
 			spawner.Point[i].transform.position = new Vector3 (i * 20 - 20, 1, 60);
 		}
 		return spawner;
-	}
-
-	// the level's settings, as its scene file holds them
-	static void Settings ()
-	{
-		General general = Named ("GameManager").GetComponent<General> ();
-		if (general != null)
-			general.Timer = 120;
-		Level16 bonus = Named ("GameManager").GetComponent<Level16> ();
-		if (bonus != null)
-			bonus.Timer = 60;
-		Level4Script four = Named ("GameManager").GetComponent<Level4Script> ();
-		if (four != null)
-			four.counter = 2;
-		Named ("HeadShotText").SetActive (false);
-		Named ("BodyShotText").SetActive (false);
 	}
 
 	// Level 07: the crocodile goes for the first gazelle, the first lion stalks it
