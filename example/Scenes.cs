@@ -128,7 +128,7 @@ public static class Scenes
 			set = manager.AddComponent<LevelEleven> ();
 		else if (name == "12")
 			set = manager.AddComponent<LevelTwelve> ();
-		else if (name == "18")
+		else if (name == "18" || name == "06" || name == "08" || name == "09" || name == "13" || name == "14" || name == "17" || name == "19")
 			set = manager.AddComponent<LevelEighteen> ();
 		else
 			set = manager.AddComponent<LevelOne> ();
@@ -149,7 +149,7 @@ public static class Scenes
 			four.counter = 2;
 			scripts.Add (four);
 		}
-		if (name == "05")
+		if (name == "05" || name == "10" || name == "15" || name == "20")
 			scripts.Add (Spawner (manager.AddComponent<Instantiation> ()));
 		if (name == "07")
 			Wildlife ();
@@ -221,7 +221,7 @@ public static class Scenes
 		return animal;
 	}
 
-	// Level 05's spawner: three animals to copy (not in the scene) and three points
+	// The bonus rounds' spawner: three animals to copy (not in the scene) and three points
 	static Instantiation Spawner (Instantiation spawner)
 	{
 		string[] kinds = { "Deer", "Lion", "Rhino" };
@@ -234,7 +234,7 @@ public static class Scenes
 			Engine.Objects.Remove (prefab.transform.GetChild (0).gameObject);
 			spawner.Animal[i] = prefab;
 			spawner.Point[i] = Obj ("Point" + (i + 1), null);
-			spawner.Point[i].transform.position = new Vector3 (i * 20 - 20, 1, 60);
+			spawner.Point[i].transform.position = new Vector3 (i * 20 - 15, 1, 60);
 		}
 		return spawner;
 	}

@@ -77,10 +77,10 @@ public class AnimalTests
 	public void Level13DeerRunOnAShot ()
 	{
 		Game game = Game.InLevel ("13", 5).Play ("wait 2");
-		Assert.Equal ("Idle", Game.Playing ("GazelleOne"));
+		Assert.Equal ("Idle", Game.Playing ("Bakri1"));
 		game.Play ("aim NavPoint", "click Shoot", "wait 1");
-		Assert.Equal ("Run Fast", Game.Playing ("GazelleOne"));
-		Assert.True (Game.Script<BezierMover> ("GazelleOne").enabled);
+		Assert.Equal ("Run Fast", Game.Playing ("Bakri1"));
+		Assert.True (Game.Script<BezierMover> ("Bakri1").enabled);
 	}
 
 	[Fact]

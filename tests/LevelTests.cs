@@ -185,6 +185,31 @@ public class LevelTests
 		Assert.Equal (3, Game.Script<LevelsScript> ("GameManager").counter);
 		Game.InLevel ("06", 3);
 		Assert.Equal (5, Game.Script<LevelsScript> ("GameManager").counter);
-		Assert.True (Game.Shown ("ElephantOne"));
+		Assert.True (Game.Shown ("Elephant1"));
+	}
+
+	[Fact]
+	public void EveryLevelPutsOutItsCountOfTheChosenAnimalOrSpawnsThem ()
+	{
+		for (int level = 1; level <= 20; level++)
+		{
+			string name = level.ToString ("00");
+			if (name == "16")
+				continue; // Level16 is won on time
+			for (int animal = 0; animal < 6; animal++)
+			{
+				Game.InLevel (name, animal);
+				int shown = 0;
+				bool spawner = false;
+				foreach (GameObject gameObject in Engine.Objects)
+				{
+					if (gameObject.GetComponent<DamageManager> () != null && gameObject.activeInHierarchy)
+						shown++;
+					spawner |= gameObject.GetComponent<Instantiation> () != null;
+				}
+				int count = Game.Script<LevelsScript> ("GameManager").counter;
+				Assert.True (spawner || shown >= count, "level " + name + ", animal " + animal + ": " + shown + " of " + count);
+			}
+		}
 	}
 }
