@@ -200,13 +200,12 @@ public class LevelTests
 			{
 				Game.InLevel (name, animal);
 				int shown = 0;
-				bool spawner = false;
 				foreach (GameObject gameObject in Engine.Objects)
 				{
 					if (gameObject.GetComponent<DamageManager> () != null && gameObject.activeInHierarchy)
 						shown++;
-					spawner |= gameObject.GetComponent<Instantiation> () != null;
 				}
+				bool spawner = Game.Script<Instantiation> ("GameManager") != null;
 				int count = Game.Script<LevelsScript> ("GameManager").counter;
 				Assert.True (spawner || shown >= count, "level " + name + ", animal " + animal + ": " + shown + " of " + count);
 			}
