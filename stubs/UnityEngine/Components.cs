@@ -21,13 +21,22 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		// the clip that plays now
+		// the clip that plays now, and how long it has played
 		public string playing = string.Empty;
+		public float time;
 
+		// as in Unity, the clip that plays already goes on; another starts from its beginning
 		public bool Play (string clip)
 		{
+			if (clip != playing)
+				time = 0f;
 			playing = clip;
 			return true;
+		}
+
+		internal override void Tick ()
+		{
+			time += Time.deltaTime;
 		}
 	}
 
