@@ -84,6 +84,13 @@ public class LevelTests
 		Assert.True (Game.Shown ("GameOverPanel"));
 		Assert.Equal ("Timer 0 : 0", Game.Text ("TimerText"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("Level01"));
+		game.Play ("wait 1");
+		Assert.Equal (1, LargeBanners ());
+	}
+
+	static int LargeBanners ()
+	{
+		return AdRecord.Asked.FindAll (ad => ad == "admob show banner GamePanelLarge").Count;
 	}
 
 	[Fact]
@@ -137,8 +144,10 @@ public class LevelTests
 		Assert.Equal (10, Game.Cash);
 		Assert.False (Game.Shown ("BulletsPanel"));
 		Assert.Equal ("Remaining Bullets: 10", Game.Text ("BulletsRemainingText"));
+		Assert.False (AudioListener.pause);
 		game.Play ("click BulletsPurchase", "click BackFromBullet");
 		Assert.False (Game.Shown ("BulletsPanel"));
+		Assert.False (AudioListener.pause);
 	}
 
 	[Fact]
@@ -147,6 +156,11 @@ public class LevelTests
 		Game.InLevel ("01").Play ("click ViewAd");
 		Assert.Equal (50, Game.Cash);
 		Assert.Contains ("unityads show rewardedVideoZone", AdRecord.Asked);
+
+		Game.InLevel ("16").Play ("click ViewAd", "click ViewAd", "click BulletsPurchase", "click Bundle1");
+		Assert.Equal (45, Game.Cash);
+		Assert.Equal (5, PlayerPrefs.GetInt ("BULLETS"));
+		Assert.False (AudioListener.pause);
 	}
 
 	[Fact]
@@ -157,6 +171,9 @@ public class LevelTests
 		game.Play ("click PauseButton", "click ResumeButton");
 		Assert.True (Game.Shown ("Environment1"));
 		Assert.False (Game.Shown ("Environment2"));
+		game.Play ("key Escape", "click NoButton");
+		Assert.True (Game.Shown ("Player"));
+		Assert.True (Game.Shown ("GunCamera"));
 		game.Play ("wait 64");
 		Assert.True (Game.Shown ("CompletePanel"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("Level16"));
@@ -164,6 +181,7 @@ public class LevelTests
 		Game.InLevel ("16").Play ("aim LionOne/Head", "click Shoot", "wait 63");
 		Assert.True (Game.Shown ("GameOverPanel"));
 		Assert.False (Game.Shown ("CompletePanel"));
+		Assert.Equal (1, LargeBanners ());
 	}
 
 	[Fact]

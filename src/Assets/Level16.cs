@@ -544,10 +544,11 @@ public class Level16 : MonoBehaviour
 				GamePlay ();
 				GameOverPanel.SetActive (true);
 				
-				if(PlayerPrefs.GetInt("ADSUNLOCK") != 1)
+				if(PlayerPrefs.GetInt("ADSUNLOCK") != 1 && NativeBanner == false)
 				{	
 					admob.Admob.Instance().removeNativeBanner("GamePlaySmall");
 					admob.Admob.Instance().showNativeBannerRelative (new admob.AdSize (300, 350), admob.AdPosition.MIDDLE_RIGHT, 0, "ca-app-pub-0000000000000000/LARGE_BANNER_ID", "GamePanelLarge");
+					NativeBanner = true;
 				}
 
 				//Silenzio l'audio
@@ -707,8 +708,13 @@ public class Level16 : MonoBehaviour
 		Time.timeScale = 1;
 		QuitPanel.SetActive (false);
 		AudioListener.pause = false;
+		adBool = false;
 		
-		GamePlay ();
+		GunCamera.SetActive(true);
+		MainCamera.SetActive(false);
+		Player.SetActive (true);
+		TouchManager.SetActive (true);
+		GamePlayImage.SetActive (true);
 
 	}
 
@@ -804,6 +810,8 @@ public class Level16 : MonoBehaviour
 			admob.Admob.Instance().removeNativeBanner("GamePanelLarge");
 		}
 
+		Cash = PlayerPrefs.GetInt("CASH");
+
 		if (Cash >= 55) 
 		{
 			Cash -= 55;
@@ -815,6 +823,7 @@ public class Level16 : MonoBehaviour
 		{
 			errorTextBullets.enabled = true;
 			errorTextBullets.text = "Not Enough Money";
+			return;
 		}
 
 		Player.SetActive (true);
@@ -822,6 +831,7 @@ public class Level16 : MonoBehaviour
 		GamePlayImage.SetActive (true);
 		MainCamera.SetActive(false);
 		GunCamera.SetActive (true);
+		AudioListener.pause = false;
 	}
 
 
@@ -834,6 +844,8 @@ public class Level16 : MonoBehaviour
 		}
 
 
+		Cash = PlayerPrefs.GetInt("CASH");
+
 		if (Cash >= 120) 
 		{
 			Cash -= 120;
@@ -845,6 +857,7 @@ public class Level16 : MonoBehaviour
 		{
 			errorTextBullets.enabled = true;
 			errorTextBullets.text = "Not Enough Money";
+			return;
 		}
 		
 		Player.SetActive (true);
@@ -852,6 +865,7 @@ public class Level16 : MonoBehaviour
 		GamePlayImage.SetActive (true);
 		MainCamera.SetActive(false);
 		GunCamera.SetActive (true);
+		AudioListener.pause = false;
 	}
 
 	public void Bundle3()
@@ -864,6 +878,8 @@ public class Level16 : MonoBehaviour
 		}
 
 
+		Cash = PlayerPrefs.GetInt("CASH");
+
 		if (Cash >= 150) 
 		{
 			Cash -= 150;
@@ -875,6 +891,7 @@ public class Level16 : MonoBehaviour
 		{
 			errorTextBullets.enabled = true;
 			errorTextBullets.text = "Not Enough Money";
+			return;
 		}
 		
 		Player.SetActive (true);
@@ -882,6 +899,7 @@ public class Level16 : MonoBehaviour
 		GamePlayImage.SetActive (true);
 		MainCamera.SetActive(false);
 		GunCamera.SetActive (true);
+		AudioListener.pause = false;
 	}
 
 	public void BackFromBullet()
@@ -900,5 +918,6 @@ public class Level16 : MonoBehaviour
 		GamePlayImage.SetActive (true);
 		MainCamera.SetActive(false);
 		GunCamera.SetActive (true);
+		AudioListener.pause = false;
 	}
 }

@@ -446,11 +446,12 @@ public class General : MonoBehaviour {
                 GamePlay();
                 GameOverPanel.SetActive(true);
 
-                if (PlayerPrefs.GetInt("ADSUNLOCK") != 1)
+                if (PlayerPrefs.GetInt("ADSUNLOCK") != 1 && NativeBanner == false)
                 {
                     admob.Admob.Instance().removeNativeBanner("GamePlaySmall");
                     admob.Admob.Instance().showNativeBannerRelative(new AdSize(300, 350), admob.AdPosition.MIDDLE_RIGHT,
                                                    0, "ADMOB_NATIVE_LARGE_AD_UNIT_ID", "GamePanelLarge");
+                    NativeBanner = true;
 
                 }
 
@@ -582,6 +583,7 @@ public class General : MonoBehaviour {
         Time.timeScale = 1;
         QuitPanel.SetActive(false);
         AudioListener.pause = false;
+        adBool = false;
         Chawal();
     }
 
@@ -768,6 +770,7 @@ public class General : MonoBehaviour {
         {
             errorTextBullets.enabled = true;
             errorTextBullets.text = "Not Enough Money";
+            return;
         }
 
         Player.SetActive(true);
@@ -775,6 +778,7 @@ public class General : MonoBehaviour {
         GamePlayImage.SetActive(true);
         MainCamera.SetActive(false);
         GunCamera.SetActive(true);
+        AudioListener.pause = false;
     }
     public void Bundle2()
     {
@@ -802,6 +806,7 @@ public class General : MonoBehaviour {
         {
             errorTextBullets.enabled = true;
             errorTextBullets.text = "Not Enough Money";
+            return;
         }
 
         Player.SetActive(true);
@@ -809,6 +814,7 @@ public class General : MonoBehaviour {
         GamePlayImage.SetActive(true);
         MainCamera.SetActive(false);
         GunCamera.SetActive(true);
+        AudioListener.pause = false;
     }
 
     public void Bundle3()
@@ -838,6 +844,7 @@ public class General : MonoBehaviour {
         {
             errorTextBullets.enabled = true;
             errorTextBullets.text = "Not Enough Money";
+            return;
         }
 
         Player.SetActive(true);
@@ -845,6 +852,7 @@ public class General : MonoBehaviour {
         GamePlayImage.SetActive(true);
         MainCamera.SetActive(false);
         GunCamera.SetActive(true);
+        AudioListener.pause = false;
     }
 
     public void BackFromBullet()
@@ -863,6 +871,7 @@ public class General : MonoBehaviour {
         GamePlayImage.SetActive(true);
         MainCamera.SetActive(false);
         GunCamera.SetActive(true);
+        AudioListener.pause = false;
     }
 
 }//class end
