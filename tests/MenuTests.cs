@@ -37,6 +37,8 @@ public class MenuTests
 		new Game ("click Agree", "click PlayButton", "click NextAnimal", "click PreviousAnimal", "click SelectAnimal");
 		Assert.True (Game.Shown ("TerrainSeletionPanel"));
 		Assert.False (Game.Shown ("AnimalSelectionPanel"));
+		Assert.True (Game.Shown ("MainCamera"));
+		Assert.False (Game.Shown ("LionCamera"));
 	}
 
 	[Fact]
@@ -105,6 +107,7 @@ public class MenuTests
 		Assert.True (Game.Shown ("AnimalSelectionPanel"));
 		game.Play ("click BackFromAnimal");
 		Assert.True (Game.Shown ("MainPanel"));
+		Assert.Contains ("admob show interstitial", AdRecord.Asked);
 
 		game.Play ("key Escape");
 		Assert.True (Game.Shown ("QuitPanel"));
@@ -116,6 +119,11 @@ public class MenuTests
 		Assert.Contains ("https://studio.example/privacy-policy/", Engine.OpenedUrls);
 		game.Play ("key Escape", "click YesButton");
 		Assert.True (Engine.QuitAsked);
+
+		new Game ().Save ("ADSUNLOCK", 1).Play ("click Agree", "click PlayButton", "click SelectAnimal", "click GreenEnvironmentButton",
+			"click BackfromLevels", "click BackfromTerrainSelection", "click BackFromAnimal");
+		Assert.True (Game.Shown ("MainPanel"));
+		Assert.DoesNotContain ("admob show interstitial", AdRecord.Asked);
 	}
 
 	[Fact]

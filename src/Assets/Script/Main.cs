@@ -108,6 +108,7 @@ public class Main : MonoBehaviour {
 
 		TotalCashAnimal.text = "Total Cash: " + PlayerPrefs.GetInt ("CASH").ToString ();
 
+		if (AnimalSelectionPanel.activeInHierarchy)
 		switch(AnimalCounter){
 
 			/****LION*****/
@@ -575,8 +576,10 @@ public class Main : MonoBehaviour {
 
 	public void BackfromLevels(){
 
+				if(PlayerPrefs.GetInt("ADSUNLOCK")!=1){
 				admob.Admob.Instance().showInterstitial();
 				admob.Admob.Instance().loadInterstitial();
+				}
 
 				if(PlayerPrefs.GetInt("ADSUNLOCK")!=1){
 						admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(420, 180), AdPosition.TOP_LEFT,0,"YOUR_ADMOB_NATIVE_MEDIUM_UNIT_ID","TerrainMedium");
@@ -594,8 +597,10 @@ public class Main : MonoBehaviour {
 
 	public void BackFromAnimal(){
 
+				if(PlayerPrefs.GetInt("ADSUNLOCK")!=1){
 				admob.Admob.Instance().showInterstitial();
 				admob.Admob.Instance().loadInterstitial();
+				}
 
 			admob.Admob.Instance().removeNativeBanner("AnimalSmall");
 				if(PlayerPrefs.GetInt("ADSUNLOCK")!=1){

@@ -78,7 +78,7 @@ public class MainMenu : MonoBehaviour {
 		}
 		RewardText.text="Total Cash: " +PlayerPrefs.GetInt("CASH").ToString();
         TotalCashText.text = "Total Cash: " + PlayerPrefs.GetInt("CASH").ToString();
-        if (AnimalCounter == 0) {
+        if (AnimalCounter == 0 && AnimalSelectionPanel.activeInHierarchy) {
 			NextAnimalButton.enabled = true;
 			PreviousAnimalButton.enabled = false;
 
@@ -97,7 +97,7 @@ public class MainMenu : MonoBehaviour {
             Animalunlock.text = "Select";
             AnimalCost.text = string.Empty;
         }
-        if (AnimalCounter == 1) {
+        if (AnimalCounter == 1 && AnimalSelectionPanel.activeInHierarchy) {
             NextAnimalButton.enabled = true;
             PreviousAnimalButton.enabled = true;
             LionCamera.SetActive(false);
@@ -116,7 +116,7 @@ public class MainMenu : MonoBehaviour {
                 AnimalCost.text = "Cost: 350$";
             }
         }
-        if (AnimalCounter == 2) {
+        if (AnimalCounter == 2 && AnimalSelectionPanel.activeInHierarchy) {
             NextAnimalButton.enabled = true;
             PreviousAnimalButton.enabled = true;
             LionCamera.SetActive(false);
@@ -135,7 +135,7 @@ public class MainMenu : MonoBehaviour {
                 AnimalCost.text = "Cost: 300$";
             }
         }
-        if (AnimalCounter == 3) {
+        if (AnimalCounter == 3 && AnimalSelectionPanel.activeInHierarchy) {
             NextAnimalButton.enabled = true;
             PreviousAnimalButton.enabled = true;
             LionCamera.SetActive(false);
@@ -154,7 +154,7 @@ public class MainMenu : MonoBehaviour {
                 AnimalCost.text = "Cost: 250$";
             }
         }
-        if (AnimalCounter == 4) {
+        if (AnimalCounter == 4 && AnimalSelectionPanel.activeInHierarchy) {
             NextAnimalButton.enabled = true;
             PreviousAnimalButton.enabled = true;
             LionCamera.SetActive(false);
@@ -173,7 +173,7 @@ public class MainMenu : MonoBehaviour {
                 AnimalCost.text = "Cost: 200$";
             }
         }
-        if (AnimalCounter == 5) {
+        if (AnimalCounter == 5 && AnimalSelectionPanel.activeInHierarchy) {
             NextAnimalButton.enabled = false;
             PreviousAnimalButton.enabled = true;
             MainCamera.SetActive(false);
@@ -373,7 +373,7 @@ public class MainMenu : MonoBehaviour {
                 SelectedAnimal = 5;
                 TerrainSeletionPanel.SetActive(true);
                 AnimalSelectionPanel.SetActive(false);
-                Lion.GetComponent<AudioSource>().Stop();
+                Gazelle.GetComponent<AudioSource>().Stop();
                 MainCamera.SetActive(true);
                 LionCamera.SetActive(false);
                 RhinoCamera.SetActive(false);
@@ -557,6 +557,9 @@ public class MainMenu : MonoBehaviour {
         StoreCam.SetActive(true);
         MainCamera.SetActive(false);
         Gun_1 = true;
+        Gun_2 = false;
+        Gun_3 = false;
+        Gun_4 = false;
         GunCounter = 0;
 		Gun1.SetActive (true);
         Gun2.SetActive(false);
