@@ -7,6 +7,7 @@ public class AnimalTests
 	public void AShotLionChargesAttacksTheShakingPlayerAndTheLevelIsLost ()
 	{
 		Game game = Game.InLevel ("01").Play ("aim LionOne", "click Shoot", "wait 2");
+		Vector3 place = Game.Get ("GunCamera").transform.localPosition;
 		Assert.Equal ("Idle", Game.Playing ("LionOne"));
 		game.Play ("wait 2");
 		Assert.Equal ("Run", Game.Playing ("LionOne"));
@@ -16,6 +17,14 @@ public class AnimalTests
 		Assert.NotEqual (Vector3.zero, Game.Get ("GunCamera").transform.localPosition);
 		game.Play ("wait 2.5");
 		Assert.True (Game.Shown ("GameOverPanel"));
+		Assert.Equal (place, Game.Get ("GunCamera").transform.localPosition);
+
+		game = Game.InLevel ("01");
+		Game.Script<CameraShake> ("Shaker").Shake ();
+		game.Play ("wait 0.5");
+		Assert.NotEqual (place, Game.Get ("GunCamera").transform.localPosition);
+		game.Play ("wait 1");
+		Assert.Equal (place, Game.Get ("GunCamera").transform.localPosition);
 	}
 
 	[Fact]
@@ -110,6 +119,8 @@ public class AnimalTests
 		float before = Vector3.Distance (Game.Get ("LionOne").transform.position, Game.Get ("GazelleOne").transform.position);
 		game.Play ("wait 2");
 		Assert.Equal ("Creeping", Game.Playing ("LionOne"));
+		game.Play ("wait 1");
+		Assert.True (Game.Script<Animation> ("LionOne").time > 0.9f);
 		Assert.True (Vector3.Distance (Game.Get ("LionOne").transform.position, Game.Get ("GazelleOne").transform.position) < before - 5);
 	}
 

@@ -24,7 +24,7 @@ public class RunAnimScript : MonoBehaviour {
 				}
 		
 		
-		if (Timer1 < 0.0f) {
+		if (Timer1 <= 0.0f) {
 				Gazelle.GetComponent<Animation> ().Play ("Run Fast");
 				Gazelle.GetComponent<BezierMover> ().enabled=true;
 				Gazelle.GetComponent<BezierMover> ().speed = 6;

@@ -25,7 +25,7 @@ public class WalkAnimScript : MonoBehaviour {
 				}
 
 	
-		if (Timer1 < 0.0f) {
+		if (Timer1 <= 0.0f) {
 			Gazelle.GetComponent<Animation> ().Play ("Walk");
 			Gazelle.GetComponent<BezierMover> ().enabled=true;
 			Gazelle.GetComponent<BezierMover> ().speed = 3;

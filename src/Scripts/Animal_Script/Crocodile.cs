@@ -24,7 +24,7 @@ public class Crocodile : MonoBehaviour {
 			Once -=Time.deltaTime;
 		}
 
-		if(Once <= 0)
+		if(Once <= 0 && Twice > 0)
 		{
 			Croc.GetComponent<Animation>().Play ("Run");
 			Croc.GetComponent<BezierMover>().enabled = true;

@@ -22,7 +22,8 @@ public class LionDeerAttack : MonoBehaviour {
 
 		if (DistanceWithTarget <= 150) 
 		{
-			Attacker.GetComponent<Animation>().Play ("Walk");
+			if (DistanceWithTarget > 50)
+				Attacker.GetComponent<Animation>().Play ("Walk");
 			Attacker.GetComponent<NavMeshAgent>().enabled = true;
 			ABC = true;
 		}
