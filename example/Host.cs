@@ -48,14 +48,14 @@ public class Host
 			Step ();
 			return string.Empty;
 		case "wait":
-			if (words.Length != 2)
+			if (words.Length != 2 || !Numbers (words))
 				return "usage: wait SECONDS";
 			Wait (Number (words[1]));
 			return string.Empty;
 		case "aim":
 			return words.Length == 2 ? Aim (words[1]) : "usage: aim NAME";
 		case "walk":
-			if (words.Length != 4)
+			if (words.Length != 4 || !Numbers (words))
 				return "usage: walk X Z SECONDS";
 			FPSInputControllerMobile.joystick = new Vector3 (Number (words[1]), 0, Number (words[2]));
 			Wait (Number (words[3]));
@@ -70,6 +70,18 @@ public class Host
 	static float Number (string word)
 	{
 		return float.Parse (word, CultureInfo.InvariantCulture);
+	}
+
+	// true when every word after the command reads as a number
+	static bool Numbers (string[] words)
+	{
+		float number;
+		for (int i = 1; i < words.Length; i++)
+		{
+			if (!float.TryParse (words[i], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
+				return false;
+		}
+		return true;
 	}
 
 	// a frame, and one more after each scene load so that the new scene starts
