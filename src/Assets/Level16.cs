@@ -71,7 +71,7 @@ public class Level16 : MonoBehaviour
 	public GameObject Environment2;
 
 	public float delay;
-	bool lul;
+	bool environmentSet;
 
 	bool NativeBanner;
 
@@ -98,7 +98,7 @@ public class Level16 : MonoBehaviour
 			Debug.Log("Green is: " +  MainMenu.Green);
 
 		DamageManager.Counter = 0;
-		lul = false;
+		environmentSet = false;
 		ScopePanel.SetActive(false);
 
 		
@@ -204,19 +204,19 @@ public class Level16 : MonoBehaviour
 		}
 
 		//Delay!
-		if (delay <= 0 && lul == false)
+		if (delay <= 0 && environmentSet == false)
 		{
 			if (Main.Green == true)
 			{
 				Environment1.SetActive(true);
 				Environment2.SetActive(false);
-				lul = true;
+				environmentSet = true;
 			}
 			else
 			{
 				Environment2.SetActive(true);
 				Environment1.SetActive(false);
-				lul = true;
+				environmentSet = true;
 			}
 		}
 						

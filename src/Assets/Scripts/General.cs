@@ -43,7 +43,7 @@ public class General : MonoBehaviour {
 
         delay = 1;
         DamageManager.Counter = 0;
-        lul = false;
+        environmentSet = false;
 
         ScopePanel.SetActive(false);
 
@@ -120,7 +120,7 @@ public class General : MonoBehaviour {
         if (delay > 0)
             delay -= Time.deltaTime;
 
-        if (delay <= 0 && lul == false)
+        if (delay <= 0 && environmentSet == false)
         {
 
             if (Main.Green == true)
@@ -128,13 +128,13 @@ public class General : MonoBehaviour {
                 Environment1.SetActive(true);
                 Environment2.SetActive(false);
 
-                lul = true;
+                environmentSet = true;
             }
             else
             {
                 Environment2.SetActive(true);
                 Environment1.SetActive(false);
-                lul = true;
+                environmentSet = true;
             }            
         }        
 
@@ -661,7 +661,7 @@ public class General : MonoBehaviour {
     public GameObject Environment2;
 
     public float delay;
-    bool lul = false;
+    bool environmentSet = false;
 
     bool NativeBanner;
 
