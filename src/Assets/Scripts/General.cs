@@ -584,7 +584,7 @@ public class General : MonoBehaviour {
         QuitPanel.SetActive(false);
         AudioListener.pause = false;
         adBool = false;
-        Chawal();
+        BackToGamePlay();
     }
 
     public void HomeButton()
@@ -726,7 +726,7 @@ public class General : MonoBehaviour {
 
     public Text BulletsRemainingText;
 
-    public void Chawal()
+    public void BackToGamePlay()
     {
         Player.SetActive(true);
         TouchManager.SetActive(true);

@@ -31,7 +31,7 @@ public class MainMenu : MonoBehaviour {
     {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Once = false;
-		Yabli ();
+		ThingsOn ();
         MainCamera.SetActive(true);
         LionCamera.SetActive(false);
         RhinoCamera.SetActive(false);
@@ -390,7 +390,7 @@ public class MainMenu : MonoBehaviour {
             TerrainSeletionPanel.SetActive(false);
             MainPanel.SetActive(true);
             GunSelectionPanel.SetActive(false);
-            Yabli();
+            ThingsOn();
             MainCamera.SetActive(true);
             StoreCam.SetActive(false);
         }
@@ -409,7 +409,7 @@ public class MainMenu : MonoBehaviour {
                 SelectedGun = 1;
                 TerrainSeletionPanel.SetActive(false);
                 MainPanel.SetActive(true);
-                Yabli();
+                ThingsOn();
                 GunSelectionPanel.SetActive(false);
                 MainCamera.SetActive(true);
                 StoreCam.SetActive(false);
@@ -430,7 +430,7 @@ public class MainMenu : MonoBehaviour {
                 SelectedGun = 2;
                 TerrainSeletionPanel.SetActive(false);
                 MainPanel.SetActive(true);
-                Yabli();
+                ThingsOn();
                 GunSelectionPanel.SetActive(false);
                 MainCamera.SetActive(true);
                 StoreCam.SetActive(false);
@@ -451,7 +451,7 @@ public class MainMenu : MonoBehaviour {
                 SelectedGun = 3;
                 TerrainSeletionPanel.SetActive(false);
                 MainPanel.SetActive(true);
-                Yabli();
+                ThingsOn();
                 GunSelectionPanel.SetActive(false);
                 MainCamera.SetActive(true);
                 StoreCam.SetActive(false);
@@ -516,7 +516,7 @@ public class MainMenu : MonoBehaviour {
 	public void BackFromGunSelection(){
 		GunSelectionPanel.SetActive (false);
 		MainPanel.SetActive (true);
-        Yabli();
+        ThingsOn();
         StoreCam.SetActive(false);
         MainCamera.SetActive(true);
 	}
@@ -553,7 +553,7 @@ public class MainMenu : MonoBehaviour {
 	public void StoreButton(){
         GunSelectionPanel.SetActive(true);
         MainPanel.SetActive(false);
-        Chawal();
+        ThingsOff();
         StoreCam.SetActive(true);
         MainCamera.SetActive(false);
         Gun_1 = true;
@@ -644,7 +644,7 @@ public class MainMenu : MonoBehaviour {
             GunCost.text = ("Cost: 2000$");
         }
     }
-    public void Chawal() {
+    public void ThingsOff() {
         Fishes.SetActive(false);
         Sea.SetActive(false);
         WaterFall.SetActive(false);
@@ -652,7 +652,7 @@ public class MainMenu : MonoBehaviour {
         Env.SetActive(false);
         Sun.SetActive(true);
     }
-    public void Yabli() {
+    public void ThingsOn() {
         Fishes.SetActive(true);
         Sea.SetActive(true);
         WaterFall.SetActive(true);
