@@ -4,7 +4,7 @@ public class LionDeerAttack : MonoBehaviour {
 
 	public GameObject Attacker;
 	public GameObject TargetBakri;
-	public bool ABC;
+	public bool Approaching;
 	public static bool Attack;
 	public float DistanceWithTarget,DistanceToAttack,Delay,Timer;
 	
@@ -25,13 +25,13 @@ public class LionDeerAttack : MonoBehaviour {
 			if (DistanceWithTarget > 50)
 				Attacker.GetComponent<Animation>().Play ("Walk");
 			Attacker.GetComponent<NavMeshAgent>().enabled = true;
-			ABC = true;
+			Approaching = true;
 		}
 
-		if (ABC == true && DistanceWithTarget <=50)
+		if (Approaching == true && DistanceWithTarget <=50)
 		{
 			Attacker.GetComponent<Animation>().Play ("Creeping");
-			ABC = false;
+			Approaching = false;
 			
 			if (DistanceWithTarget < DistanceToAttack) 
 			{
