@@ -4,13 +4,13 @@ public class Crocodile : MonoBehaviour {
 
 	public GameObject Croc;
 
-	public float Once,Twice,Thrice;
+	public float Delay,RunTimer,Thrice;
 	public bool _inWater, _outWater;
 
 	void Start () 
 	{
-		Once = 2;
-		Twice = 35;
+		Delay = 2;
+		RunTimer = 35;
 		Thrice = 2;
 
 		Croc.GetComponent<Animation>().Play ("Idle");
@@ -19,22 +19,22 @@ public class Crocodile : MonoBehaviour {
 
 	void Update () 
 	{
-		if(Once >0)
+		if(Delay >0)
 		{
-			Once -=Time.deltaTime;
+			Delay -=Time.deltaTime;
 		}
 
-		if(Once <= 0 && Twice > 0)
+		if(Delay <= 0 && RunTimer > 0)
 		{
 			Croc.GetComponent<Animation>().Play ("Run");
 			Croc.GetComponent<BezierMover>().enabled = true;
 
-			if(Twice > 0)
+			if(RunTimer > 0)
 			{
-				Twice -=Time.deltaTime;
+				RunTimer -=Time.deltaTime;
 			}
 
-			if(Twice <= 0)
+			if(RunTimer <= 0)
 			{
 				Croc.GetComponent<Animation>().Play ("Idle");
 				Croc.GetComponent<BezierMover>().enabled = false;
