@@ -1,5 +1,5 @@
 // The Unity player's part for a console: loads scene 0, runs the frames and takes the player's
-// taps and keys (the commands of shared/JOBS.md), and prints the screen on `show`.
+// taps and keys (the commands the README lists), and prints the screen on `show`.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
